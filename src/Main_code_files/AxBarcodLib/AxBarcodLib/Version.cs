@@ -770,32 +770,27 @@ namespace AxBarcodLib
 
 		public virtual void Click()
 		{
-			System.EventArgs e = new System.EventArgs();
-			parent.RaiseOnClickEvent(parent, e);
+			parent.RaiseOnClickEvent(parent, new System.EventArgs());
 		}
 
 		public virtual void DblClick()
 		{
-			System.EventArgs e = new System.EventArgs();
-			parent.RaiseOnDblClick(parent, e);
+			parent.RaiseOnDblClick(parent, new System.EventArgs());
 		}
 
 		public virtual void MouseDown(short button, short shift, int x, int y)
 		{
-			AxBarcodLib._DBarcodEvents_MouseDownEvent e = new AxBarcodLib._DBarcodEvents_MouseDownEvent(button, shift, x, y);
-			parent.RaiseOnMouseDownEvent(parent, e);
+			parent.RaiseOnMouseDownEvent(parent, new AxBarcodLib._DBarcodEvents_MouseDownEvent(button, shift, x, y));
 		}
 
 		public virtual void MouseMove(short button, short shift, int x, int y)
 		{
-			AxBarcodLib._DBarcodEvents_MouseMoveEvent e = new AxBarcodLib._DBarcodEvents_MouseMoveEvent(button, shift, x, y);
-			parent.RaiseOnMouseMoveEvent(parent, e);
+			parent.RaiseOnMouseMoveEvent(parent, new AxBarcodLib._DBarcodEvents_MouseMoveEvent(button, shift, x, y));
 		}
 
 		public virtual void MouseUp(short button, short shift, int x, int y)
 		{
-			AxBarcodLib._DBarcodEvents_MouseUpEvent e = new AxBarcodLib._DBarcodEvents_MouseUpEvent(button, shift, x, y);
-			parent.RaiseOnMouseUpEvent(parent, e);
+			parent.RaiseOnMouseUpEvent(parent, new AxBarcodLib._DBarcodEvents_MouseUpEvent(button, shift, x, y));
 		}
 	}
 
